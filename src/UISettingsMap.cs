@@ -65,9 +65,8 @@ public class UISettingsMap : MonoBehaviour {
 
 	public void FB_LoginClick()
 	{
-		// Both flags must be set to block, so a second tap within one second still gets through
-		// unless a logout was confirmed recently.
-		if(clicking && clicking2) return;
+		// A tap within one second of the last tap, or of a confirmed logout, is ignored.
+		if(clicking || clicking2) return;
 		
 		clicking = true;
 		
