@@ -17,7 +17,8 @@ public class Scene {
 		if(line == "login") map.FB_LoginClick();
 		if(line == "ok") MobileNativePopups.onAccept?.Invoke();
 		if(line == "cancel") MobileNativePopups.onCancel?.Invoke();
-		if(line.EndsWith("line")) Application.internetReachability = line == "offline" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
+		if(line == "offline") Application.internetReachability = NetworkReachability.NotReachable;
+		if(line == "online") Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		popup.SendMessage("OnEnable");
 		return (map.facebookButton.activeSelf ? "Login | " : "Logout | ") + popup.versionNum.text + " | " + popup.parseID.text;
 	}
