@@ -12,7 +12,7 @@ public class UISettingsPopupMap : MonoBehaviour {
 
 	void OnEnable(){
 		parseID.text = string.Empty;
-		versionNum.text = "Version : " +Application.version.ToString();
+		versionNum.text = "Version : " +Application.version;
 
 		// The ID shows only when the saved flag, the Facebook session and an authenticated user
 		// with an object ID all agree; otherwise it stays blank.
@@ -21,7 +21,7 @@ public class UISettingsPopupMap : MonoBehaviour {
 			ParseUser currentUser = ParseUser.CurrentUser;
 			if(FB.IsLoggedIn && currentUser != null && currentUser.IsAuthenticated && currentUser.ObjectId != null)
 			{
-				parseID.text = "ID : "+currentUser.ObjectId.ToString();
+				parseID.text = "ID : "+currentUser.ObjectId;
 			}
 		}
 	}
