@@ -20,16 +20,16 @@ public class UISettingsMap : MonoBehaviour {
 	public GameObject facebookLogoutButtonSettings;
 
 	bool clicking = false;
-	bool clicking2 = false;
+	bool confirmingLogout = false;
 
 	IEnumerator ResetClicking(){
 		yield return new WaitForSeconds(1);
 		clicking = false;
 	}
 
-	IEnumerator ResetClicking2(){
+	IEnumerator ResetConfirmingLogout(){
 		yield return new WaitForSeconds(1);
-		clicking2 = false;
+		confirmingLogout = false;
 	}
 
 	void Awake(){
@@ -66,7 +66,7 @@ public class UISettingsMap : MonoBehaviour {
 	public void FB_LoginClick()
 	{
 		// A tap within one second of the last tap, or of a confirmed logout, is ignored.
-		if(clicking || clicking2) return;
+		if(clicking || confirmingLogout) return;
 		
 		clicking = true;
 		
@@ -104,11 +104,11 @@ public class UISettingsMap : MonoBehaviour {
 			                                   () => {
 				
 				// Guards against confirming logout twice within one second.
-				if(clicking2) return;
+				if(confirmingLogout) return;
 				
-				clicking2 = true;
+				confirmingLogout = true;
 				
-				StartCoroutine(ResetClicking2());
+				StartCoroutine(ResetConfirmingLogout());
 				
 				SocialController.Instance.FBLogout();
 			},
